@@ -345,8 +345,8 @@ namespace GeneXus.Programs{
             AV34SDT_Usuario.gxTpr_Usenrodoc = A678UseNroDoc;
             AV34SDT_Usuario.gxTpr_Usetip = A688UseTip;
             AV34SDT_Usuario.gxTpr_Usecel = A662UseCel;
-            AV34SDT_Usuario.gxTpr_Useclave = A663UseClave;
-            AV34SDT_Usuario.gxTpr_Usekey = A674UseKey;
+            AV34SDT_Usuario.gxTpr_Useclave = "";
+            AV34SDT_Usuario.gxTpr_Usekey = "";
             AV34SDT_Usuario.gxTpr_Usetgrp = A687UseTGrp;
             AV34SDT_Usuario.gxTpr_Useflow = A672UseFlow;
             AV34SDT_Usuario.gxTpr_Useest = A666UseEst;

@@ -50,6 +50,8 @@ public class LoginTests : IDisposable
       Assert.Equal("Ana  Torres Ruiz", usuario.gxTpr_Fullname);
       Assert.Equal("Administradores", usuario.gxTpr_Grpdes);
       Assert.Equal(7, usuario.gxTpr_Areaid);
+      Assert.Equal("", usuario.gxTpr_Useclave);
+      Assert.Equal("", usuario.gxTpr_Usekey);
       Assert.Equal(new[] { "PRG01", "PRG02" }, usuario.gxTpr_Programas.Select(p => p.gxTpr_Prgcod));
    }
 
