@@ -140,9 +140,7 @@ namespace GeneXus.Programs{
             n371GrpObjIni = P006Y2_n371GrpObjIni[0];
             A372GrpSisIni = P006Y2_A372GrpSisIni[0];
             AV53GXLvl2 = 1;
-            GXt_char1 = AV44UsePwr;
-            new pcdessia(context ).execute(  A663UseClave, A674UseKey, out  GXt_char1) ;
-            AV44UsePwr = GXt_char1;
+            new pcdessia(context ).execute(  A663UseClave, A674UseKey, out  AV44UsePwr) ;
             AV42UseFlgClave = A671UseFlgClave;
             if ( StringUtil.StrCmp(AV44UsePwr, AV47UsuCla) == 0 )
             {
@@ -150,9 +148,7 @@ namespace GeneXus.Programs{
                {
                   if ( ( A668UseFecDes >= Gx_date ) || ( DateTime.MinValue == A668UseFecDes ) )
                   {
-                     GXt_char1 = AV17GrpTipUsu;
-                     new pcdessia(context ).execute(  A687UseTGrp, A674UseKey, out  GXt_char1) ;
-                     AV17GrpTipUsu = GXt_char1;
+                     new pcdessia(context ).execute(  A687UseTGrp, A674UseKey, out  AV17GrpTipUsu) ;
                      AV13GrpObjIni = A371GrpObjIni;
                      AV15GrpSisIni = A372GrpSisIni;
                      AV40UseCorTra = A665UseCorTra;
@@ -354,8 +350,7 @@ namespace GeneXus.Programs{
             AV34SDT_Usuario.gxTpr_Useflgclave = A671UseFlgClave;
             AV34SDT_Usuario.gxTpr_Usefchclave = A667UseFchClave;
             AV34SDT_Usuario.gxTpr_Fullname = A349FullName;
-            AV34SDT_Usuario.gxTpr_Areaid = (int)(A65AreaId);
-            GXt_objcol_SdtSDT_Programa2 = new GXBaseCollection<SdtSDT_Programa>();
+            AV34SDT_Usuario.gxTpr_Areaid = A65AreaId;
             new pr_cargarprogramas(context ).execute(  AV36UseCod, A373GrpTipUsu, out  GXt_objcol_SdtSDT_Programa2) ;
             AV34SDT_Usuario.gxTpr_Programas = GXt_objcol_SdtSDT_Programa2;
             /* Exiting from a For First loop. */
@@ -437,7 +432,6 @@ namespace GeneXus.Programs{
          AV42UseFlgClave = "";
          Gx_date = DateTime.MinValue;
          AV17GrpTipUsu = "";
-         GXt_char1 = "";
          AV13GrpObjIni = "";
          AV15GrpSisIni = "";
          AV40UseCorTra = "";
@@ -586,7 +580,6 @@ namespace GeneXus.Programs{
       private String AV44UsePwr ;
       private String AV42UseFlgClave ;
       private String AV17GrpTipUsu ;
-      private String GXt_char1 ;
       private String AV13GrpObjIni ;
       private String AV15GrpSisIni ;
       private String AV26ParCod ;

@@ -41,10 +41,10 @@ namespace GeneXus.Programs{
             AV13Valor = ((AV8Cadena[AV12i] - 32) - (AV9Llave[AV12i % AV9Llave.Length] - 32)) % 95;
             if ( AV13Valor < 0 )
             {
-               AV13Valor = (int)(AV13Valor+95);
+               AV13Valor = AV13Valor+95;
             }
             AV11Caracteres[AV12i] = (char)(32 + AV13Valor);
-            AV12i = (int)(AV12i+1);
+            AV12i = AV12i+1;
          }
          AV10Resultado = new String( AV11Caracteres);
          this.cleanup();
