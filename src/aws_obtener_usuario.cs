@@ -136,9 +136,6 @@ namespace GeneXus.Programs{
             A372GrpSisIni = P006Y2_A372GrpSisIni[0];
             A665UseCorTra = P006Y2_A665UseCorTra[0];
             n665UseCorTra = P006Y2_n665UseCorTra[0];
-            A371GrpObjIni = P006Y2_A371GrpObjIni[0];
-            n371GrpObjIni = P006Y2_n371GrpObjIni[0];
-            A372GrpSisIni = P006Y2_A372GrpSisIni[0];
             AV53GXLvl2 = 1;
             new pcdessia(context ).execute(  A663UseClave, A674UseKey, out  AV44UsePwr) ;
             AV42UseFlgClave = A671UseFlgClave;
@@ -176,7 +173,7 @@ namespace GeneXus.Programs{
                                  {
                                     pr_default.close(1);
                                     this.cleanup();
-                                    if (true) return;
+                                    return;
                                  }
                               }
                               if ( P006Y3_n528SesAccIP[0] || String.IsNullOrEmpty(StringUtil.RTrim( A528SesAccIP)) || StringUtil.StrCmp(A528SesAccIP, "N") == 0 || StringUtil.StrCmp(A528SesAccIP, "S") == 0 && StringUtil.StrCmp(AV10FlgIp, "S") == 0 )
@@ -186,21 +183,21 @@ namespace GeneXus.Programs{
                                  {
                                     pr_default.close(1);
                                     this.cleanup();
-                                    if (true) return;
+                                    return;
                                  }
                                  AV8codigoError = 0;
-                                 if (true) break;
+                                 break;
                               }
                               else
                               {
                                  AV24mensaje = "No puede ingresar desde esa PC";
-                                 if (true) break;
+                                 break;
                               }
                            }
                            else
                            {
                               AV24mensaje = "Usuario Bloqueado";
-                              if (true) break;
+                              break;
                            }
                         }
                         pr_default.close(1);
@@ -208,7 +205,7 @@ namespace GeneXus.Programs{
                         {
                            AV24mensaje = "Usuario no registrado";
                         }
-                        if (true) break;
+                        break;
                      }
                      else
                      {
@@ -217,28 +214,28 @@ namespace GeneXus.Programs{
                         {
                            pr_default.close(0);
                            this.cleanup();
-                           if (true) return;
+                           return;
                         }
                         AV8codigoError = 0;
-                        if (true) break;
+                        break;
                      }
                   }
                   else
                   {
                      AV24mensaje = "Ya espiró la fecha de activación";
-                     if (true) break;
+                     break;
                   }
                }
                else
                {
                   AV24mensaje = "Usuario No Activo";
-                  if (true) break;
+                  break;
                }
             }
             else
             {
                AV24mensaje = "El usuario no existe / Clave no es correcta";
-               if (true) break;
+               break;
             }
          }
          pr_default.close(0);
@@ -315,8 +312,6 @@ namespace GeneXus.Programs{
             n351UseApePat = P006Y4_n351UseApePat[0];
             A350UseNom = P006Y4_A350UseNom[0];
             n350UseNom = P006Y4_n350UseNom[0];
-            A370GrpDes = P006Y4_A370GrpDes[0];
-            A373GrpTipUsu = P006Y4_A373GrpTipUsu[0];
             A349FullName = StringUtil.Trim( A350UseNom) + "  " + StringUtil.Trim( A351UseApePat) + " " + StringUtil.Trim( A352UseApeMat);
             AV34SDT_Usuario.gxTpr_Usecod = A41UseCod;
             AV34SDT_Usuario.gxTpr_Usefecing = A669UseFecIng;
@@ -354,7 +349,7 @@ namespace GeneXus.Programs{
             new pr_cargarprogramas(context ).execute(  AV36UseCod, A373GrpTipUsu, out  GXt_objcol_SdtSDT_Programa2) ;
             AV34SDT_Usuario.gxTpr_Programas = GXt_objcol_SdtSDT_Programa2;
             /* Exiting from a For First loop. */
-            if (true) break;
+            break;
          }
          pr_default.close(2);
       }
@@ -371,7 +366,7 @@ namespace GeneXus.Programs{
             AV57GXLvl96 = 1;
             AV10FlgIp = "S";
             /* Exiting from a For First loop. */
-            if (true) break;
+            break;
          }
          pr_default.close(3);
          if ( AV57GXLvl96 == 0 )
@@ -555,7 +550,6 @@ namespace GeneXus.Programs{
                }
             }
          );
-         Gx_date = DateTimeUtil.Today( context);
          Gx_date = DateTimeUtil.Today( context);
          context.Gx_err = 0;
       }

@@ -31,7 +31,7 @@ namespace GeneXus.Programs{
          {
             AV10Resultado = AV8Cadena;
             this.cleanup();
-            if (true) return;
+            return;
          }
          AV8Cadena = StringUtil.RTrim( AV8Cadena);
          AV11Caracteres = new char[AV8Cadena.Length];

@@ -39,7 +39,7 @@ namespace GeneXus.Programs{
             AV10ParFlg = A80ParFlg;
             AV11ParVal = A81ParVal;
             /* Exiting from a For First loop. */
-            if (true) break;
+            break;
          }
          pr_default.close(0);
          this.cleanup();
