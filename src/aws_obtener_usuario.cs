@@ -111,7 +111,7 @@ namespace GeneXus.Programs{
       void executePrivate( )
       {
          AV8codigoError = 1;
-         AV53GXLvl2 = 0;
+         AV53HayUsuario = 0;
          /* Using cursor P006Y2 */
          pr_default.execute(0, new Object[] {AV36UseCod});
          while ( (pr_default.getStatus(0) != 101) )
@@ -136,7 +136,7 @@ namespace GeneXus.Programs{
             A372GrpSisIni = P006Y2_A372GrpSisIni[0];
             A665UseCorTra = P006Y2_A665UseCorTra[0];
             n665UseCorTra = P006Y2_n665UseCorTra[0];
-            AV53GXLvl2 = 1;
+            AV53HayUsuario = 1;
             new pcdessia(context ).execute(  A663UseClave, A674UseKey, out  AV44UsePwr) ;
             AV42UseFlgClave = A671UseFlgClave;
             if ( StringUtil.StrCmp(AV44UsePwr, AV47UsuCla) == 0 )
@@ -153,7 +153,7 @@ namespace GeneXus.Programs{
                      new precpar2(context ).execute(  "Z",  AV26ParCod, out  AV28ParFlg, out  AV11FlgMulUsu) ;
                      if ( StringUtil.StrCmp(AV11FlgMulUsu, "S") == 0 )
                      {
-                        AV55GXLvl16 = 0;
+                        AV55HaySesion = 0;
                         /* Using cursor P006Y3 */
                         pr_default.execute(1, new Object[] {AV36UseCod});
                         while ( (pr_default.getStatus(1) != 101) )
@@ -163,12 +163,12 @@ namespace GeneXus.Programs{
                            n529SesBlo = P006Y3_n529SesBlo[0];
                            A528SesAccIP = P006Y3_A528SesAccIP[0];
                            n528SesAccIP = P006Y3_n528SesAccIP[0];
-                           AV55GXLvl16 = 1;
+                           AV55HaySesion = 1;
                            if ( A529SesBlo == 0 )
                            {
                               if ( StringUtil.StrCmp(A528SesAccIP, "S") == 0 )
                               {
-                                 S121( ) ;
+                                 BuscarSesionIP( ) ;
                                  if ( returnInSub )
                                  {
                                     pr_default.close(1);
@@ -178,7 +178,7 @@ namespace GeneXus.Programs{
                               }
                               if ( P006Y3_n528SesAccIP[0] || String.IsNullOrEmpty(StringUtil.RTrim( A528SesAccIP)) || StringUtil.StrCmp(A528SesAccIP, "N") == 0 || StringUtil.StrCmp(A528SesAccIP, "S") == 0 && StringUtil.StrCmp(AV10FlgIp, "S") == 0 )
                               {
-                                 S111( ) ;
+                                 CargarSdtUsuario( ) ;
                                  if ( returnInSub )
                                  {
                                     pr_default.close(1);
@@ -201,7 +201,7 @@ namespace GeneXus.Programs{
                            }
                         }
                         pr_default.close(1);
-                        if ( AV55GXLvl16 == 0 )
+                        if ( AV55HaySesion == 0 )
                         {
                            AV24mensaje = "Usuario no registrado";
                         }
@@ -209,7 +209,7 @@ namespace GeneXus.Programs{
                      }
                      else
                      {
-                        S111( ) ;
+                        CargarSdtUsuario( ) ;
                         if ( returnInSub )
                         {
                            pr_default.close(0);
@@ -239,14 +239,14 @@ namespace GeneXus.Programs{
             }
          }
          pr_default.close(0);
-         if ( AV53GXLvl2 == 0 )
+         if ( AV53HayUsuario == 0 )
          {
             AV24mensaje = "El usuario no existe / Clave no es correcta";
          }
          this.cleanup();
       }
 
-      protected void S111( )
+      protected void CargarSdtUsuario( )
       {
          /* Using cursor P006Y4 */
          pr_default.execute(2, new Object[] {AV36UseCod});
@@ -354,22 +354,22 @@ namespace GeneXus.Programs{
          pr_default.close(2);
       }
 
-      protected void S121( )
+      protected void BuscarSesionIP( )
       {
-         AV57GXLvl96 = 0;
+         AV57HaySesionIP = 0;
          /* Using cursor P006Y5 */
          pr_default.execute(3, new Object[] {AV36UseCod, AV20IPAct});
          while ( (pr_default.getStatus(3) != 101) )
          {
             A70SesIP = P006Y5_A70SesIP[0];
             A69SesId = P006Y5_A69SesId[0];
-            AV57GXLvl96 = 1;
+            AV57HaySesionIP = 1;
             AV10FlgIp = "S";
             /* Exiting from a For First loop. */
             break;
          }
          pr_default.close(3);
-         if ( AV57GXLvl96 == 0 )
+         if ( AV57HaySesionIP == 0 )
          {
             AV10FlgIp = "N";
          }
@@ -555,10 +555,10 @@ namespace GeneXus.Programs{
       }
 
       private short AV8codigoError ;
-      private short AV53GXLvl2 ;
-      private short AV55GXLvl16 ;
+      private short AV53HayUsuario ;
+      private short AV55HaySesion ;
       private short A529SesBlo ;
-      private short AV57GXLvl96 ;
+      private short AV57HaySesionIP ;
       private int A65AreaId ;
       private String AV47UsuCla ;
       private String AV20IPAct ;
